@@ -1,0 +1,86 @@
+using RoR2;
+using BepInEx;
+
+namespace MakeMithrixNotBS
+{
+    public partial class MakeMithrixNotBS : BaseUnityPlugin
+    {
+        public void Awake()
+        {
+            Chat.AddMessage("MakeMithrixNotBS Loaded!");
+        }
+        public void Update()
+        {
+            // The constructor sets this flag, so the tags are rewritten on the first frame and
+            // only once. Nothing in ModifyItems checks for an existing tag, so a second pass would
+            // append CannotSteal again.
+            if (modifyItems)
+            {
+                ModifyItems();
+                modifyItems = false;
+            }
+        }
+        private void AdvanceStage()
+        {
+            Stage.instance.BeginAdvanceStage(Run.instance.nextStageScene);
+        }
+        private void ModifyItems()
+        {
+            foreach (ItemIndex item in ItemCatalog.tier1ItemList)
+            {
+                ItemDef temp = ItemCatalog.GetItemDef(item);
+                // The new array is two slots longer than the old tags. With 3 existing tags it has
+                // 5 slots, and CannotSteal goes to index 4.
+                ItemTag[] temp2 = new ItemTag[temp.tags.Length + 2];
+                int i = 0;
+                for (; i < temp.tags.Length; i++)
+                {
+                    temp2[i] = temp.tags[i];
+                }
+                temp2[i + 1] = ItemTag.CannotSteal;
+                // This assigns the new array to the ItemDef returned by the catalog rather than to
+                // a copy.
+                temp.tags = temp2;
+            }
+            foreach (ItemIndex item in ItemCatalog.tier2ItemList)
+            {
+                ItemDef temp = ItemCatalog.GetItemDef(item);
+                ItemTag[] temp2 = new ItemTag[temp.tags.Length + 2];
+                int i = 0;
+                for (; i < temp.tags.Length; i++)
+                {
+                    temp2[i] = temp.tags[i];
+                }
+                temp2[i + 1] = ItemTag.CannotSteal;
+                temp.tags = temp2;
+            }
+            foreach (ItemIndex item in ItemCatalog.tier3ItemList)
+            {
+                ItemDef temp = ItemCatalog.GetItemDef(item);
+                ItemTag[] temp2 = new ItemTag[temp.tags.Length + 2];
+                int i = 0;
+                for (; i < temp.tags.Length; i++)
+                {
+                    temp2[i] = temp.tags[i];
+                }
+                temp2[i + 1] = ItemTag.CannotSteal;
+                temp.tags = temp2;
+            }
+            foreach (ItemIndex item in ItemCatalog.lunarItemList)
+            {
+                ItemDef temp = ItemCatalog.GetItemDef(item);
+                ItemTag[] temp2 = new ItemTag[temp.tags.Length + 2];
+                int i = 0;
+                for (; i < temp.tags.Length; i++)
+                {
+                    temp2[i] = temp.tags[i];
+                }
+                temp2[i + 1] = ItemTag.CannotSteal;
+                temp.tags = temp2;
+            }
+        }
+        public MakeMithrixNotBS () {
+            modifyItems = true;
+        }
+    }
+}
