@@ -5,6 +5,7 @@ namespace MakeMithrixNotBS
 {
     public partial class MakeMithrixNotBS : BaseUnityPlugin
     {
+        private bool modifyItems;
         public void Awake()
         {
             Chat.AddMessage("MakeMithrixNotBS Loaded!");
