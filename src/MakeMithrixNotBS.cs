@@ -3,6 +3,7 @@ using BepInEx;
 
 namespace MakeMithrixNotBS
 {
+    [BepInPlugin("com.MakeMithrixNotBS", "MakeMithrixNotBS", "1.0.0")]
     public partial class MakeMithrixNotBS : BaseUnityPlugin
     {
         private bool modifyItems;

@@ -1,5 +1,4 @@
-// Stand-in for the game's API (namespace RoR2): only the members that the plug-in, example and tests call.
-using System;
+// Stand-in for the game's API (namespace RoR2): only the members called here.
 using System.Collections.Generic;
 
 namespace RoR2
@@ -8,7 +7,7 @@ namespace RoR2
     {
         public static void AddMessage(string message)
         {
-            Console.WriteLine(message);
+            System.Console.WriteLine(message);
         }
     }
     public enum ItemIndex
@@ -27,7 +26,6 @@ namespace RoR2
     }
     public static class ItemCatalog
     {
-        // Filled by the host: an item's ItemIndex is its place in this list.
         public static List<ItemDef> itemDefs = new List<ItemDef>();
         public static List<ItemIndex> tier1ItemList = new List<ItemIndex>();
         public static List<ItemIndex> tier2ItemList = new List<ItemIndex>();
@@ -44,7 +42,7 @@ namespace RoR2
     public class Stage
     {
         public static Stage instance;
-        public void BeginAdvanceStage(SceneDef destinationStage)
+        public void BeginAdvanceStage(SceneDef scene)
         {
         }
     }

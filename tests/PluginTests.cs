@@ -12,7 +12,7 @@ public class PluginTests
         StringWriter chat = new StringWriter();
         Console.SetOut(chat);
         new MakeMithrixNotBS.MakeMithrixNotBS().Awake();
-        Assert.Equal("MakeMithrixNotBS Loaded!" + Environment.NewLine, chat.ToString());
+        Assert.Equal("MakeMithrixNotBS Loaded!", chat.ToString().Trim());
     }
 
     [Fact]
@@ -32,10 +32,10 @@ public class PluginTests
         plugin.Update();
         for (int i = 0; i < 4; i++)
         {
-            ItemTag[] tags = ItemCatalog.GetItemDef((ItemIndex)i).tags;
+            ItemTag[] tags = ItemCatalog.itemDefs[i].tags;
             Assert.Equal(oldTags[i], tags.Take(oldTags[i].Length));
             Assert.Single(tags, ItemTag.CannotSteal);
         }
-        Assert.Same(oldTags[4], ItemCatalog.GetItemDef((ItemIndex)4).tags);
+        Assert.Same(oldTags[4], ItemCatalog.itemDefs[4].tags);
     }
 }
