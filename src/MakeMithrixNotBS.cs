@@ -33,52 +33,52 @@ namespace MakeMithrixNotBS
                 ItemDef temp = ItemCatalog.GetItemDef(item);
                 // The new array is two slots longer than the old tags. With 3 existing tags it has
                 // 5 slots, and CannotSteal goes to index 4.
-                ItemTag[] temp2 = new ItemTag[temp.tags.Length + 2];
+                ItemTag[] tags = new ItemTag[temp.tags.Length + 2];
                 int i = 0;
                 for (; i < temp.tags.Length; i++)
                 {
-                    temp2[i] = temp.tags[i];
+                    tags[i] = temp.tags[i];
                 }
-                temp2[i + 1] = ItemTag.CannotSteal;
+                tags[i + 1] = ItemTag.CannotSteal;
                 // This assigns the new array to the ItemDef returned by the catalog rather than to
                 // a copy.
-                temp.tags = temp2;
+                temp.tags = tags;
             }
             foreach (ItemIndex item in ItemCatalog.tier2ItemList)
             {
                 ItemDef temp = ItemCatalog.GetItemDef(item);
-                ItemTag[] temp2 = new ItemTag[temp.tags.Length + 2];
+                ItemTag[] tags = new ItemTag[temp.tags.Length + 2];
                 int i = 0;
                 for (; i < temp.tags.Length; i++)
                 {
-                    temp2[i] = temp.tags[i];
+                    tags[i] = temp.tags[i];
                 }
-                temp2[i + 1] = ItemTag.CannotSteal;
-                temp.tags = temp2;
+                tags[i + 1] = ItemTag.CannotSteal;
+                temp.tags = tags;
             }
             foreach (ItemIndex item in ItemCatalog.tier3ItemList)
             {
                 ItemDef temp = ItemCatalog.GetItemDef(item);
-                ItemTag[] temp2 = new ItemTag[temp.tags.Length + 2];
+                ItemTag[] tags = new ItemTag[temp.tags.Length + 2];
                 int i = 0;
                 for (; i < temp.tags.Length; i++)
                 {
-                    temp2[i] = temp.tags[i];
+                    tags[i] = temp.tags[i];
                 }
-                temp2[i + 1] = ItemTag.CannotSteal;
-                temp.tags = temp2;
+                tags[i + 1] = ItemTag.CannotSteal;
+                temp.tags = tags;
             }
             foreach (ItemIndex item in ItemCatalog.lunarItemList)
             {
                 ItemDef temp = ItemCatalog.GetItemDef(item);
-                ItemTag[] temp2 = new ItemTag[temp.tags.Length + 2];
+                ItemTag[] tags = new ItemTag[temp.tags.Length + 2];
                 int i = 0;
                 for (; i < temp.tags.Length; i++)
                 {
-                    temp2[i] = temp.tags[i];
+                    tags[i] = temp.tags[i];
                 }
-                temp2[i + 1] = ItemTag.CannotSteal;
-                temp.tags = temp2;
+                tags[i + 1] = ItemTag.CannotSteal;
+                temp.tags = tags;
             }
         }
         public MakeMithrixNotBS () {
