@@ -30,55 +30,55 @@ namespace MakeMithrixNotBS
         {
             foreach (ItemIndex item in ItemCatalog.tier1ItemList)
             {
-                ItemDef temp = ItemCatalog.GetItemDef(item);
+                ItemDef itemDef = ItemCatalog.GetItemDef(item);
                 // The new array is two slots longer than the old tags. With 3 existing tags it has
                 // 5 slots, and CannotSteal goes to index 4.
-                ItemTag[] tags = new ItemTag[temp.tags.Length + 2];
+                ItemTag[] tags = new ItemTag[itemDef.tags.Length + 2];
                 int i = 0;
-                for (; i < temp.tags.Length; i++)
+                for (; i < itemDef.tags.Length; i++)
                 {
-                    tags[i] = temp.tags[i];
+                    tags[i] = itemDef.tags[i];
                 }
                 tags[i + 1] = ItemTag.CannotSteal;
                 // This assigns the new array to the ItemDef returned by the catalog rather than to
                 // a copy.
-                temp.tags = tags;
+                itemDef.tags = tags;
             }
             foreach (ItemIndex item in ItemCatalog.tier2ItemList)
             {
-                ItemDef temp = ItemCatalog.GetItemDef(item);
-                ItemTag[] tags = new ItemTag[temp.tags.Length + 2];
+                ItemDef itemDef = ItemCatalog.GetItemDef(item);
+                ItemTag[] tags = new ItemTag[itemDef.tags.Length + 2];
                 int i = 0;
-                for (; i < temp.tags.Length; i++)
+                for (; i < itemDef.tags.Length; i++)
                 {
-                    tags[i] = temp.tags[i];
+                    tags[i] = itemDef.tags[i];
                 }
                 tags[i + 1] = ItemTag.CannotSteal;
-                temp.tags = tags;
+                itemDef.tags = tags;
             }
             foreach (ItemIndex item in ItemCatalog.tier3ItemList)
             {
-                ItemDef temp = ItemCatalog.GetItemDef(item);
-                ItemTag[] tags = new ItemTag[temp.tags.Length + 2];
+                ItemDef itemDef = ItemCatalog.GetItemDef(item);
+                ItemTag[] tags = new ItemTag[itemDef.tags.Length + 2];
                 int i = 0;
-                for (; i < temp.tags.Length; i++)
+                for (; i < itemDef.tags.Length; i++)
                 {
-                    tags[i] = temp.tags[i];
+                    tags[i] = itemDef.tags[i];
                 }
                 tags[i + 1] = ItemTag.CannotSteal;
-                temp.tags = tags;
+                itemDef.tags = tags;
             }
             foreach (ItemIndex item in ItemCatalog.lunarItemList)
             {
-                ItemDef temp = ItemCatalog.GetItemDef(item);
-                ItemTag[] tags = new ItemTag[temp.tags.Length + 2];
+                ItemDef itemDef = ItemCatalog.GetItemDef(item);
+                ItemTag[] tags = new ItemTag[itemDef.tags.Length + 2];
                 int i = 0;
-                for (; i < temp.tags.Length; i++)
+                for (; i < itemDef.tags.Length; i++)
                 {
-                    tags[i] = temp.tags[i];
+                    tags[i] = itemDef.tags[i];
                 }
                 tags[i + 1] = ItemTag.CannotSteal;
-                temp.tags = tags;
+                itemDef.tags = tags;
             }
         }
         public MakeMithrixNotBS () {
